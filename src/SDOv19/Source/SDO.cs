@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using SageDataObject190;
@@ -6,6 +7,64 @@ namespace SDOv19
 {
 	public partial class SDO : ISDO
 	{
+		readonly SDOEngine engine = new();
+		WorkSpace workspace;
+		InvoiceHeader header;
+		InvoiceItemLineCollection items;
+
+		public bool TestConnection(string path, string username, string password, string unique)
+		{
+			var test = engine.Workspaces.Add("Test");
+			var connected = test.Connect(path, username, password, unique);
+			test.Disconnect();
+			return connected;
+		}
+
+		public bool Connect(string path, string username, string password, string unique)
+		{
+			workspace = engine.Workspaces.Add("SDOv19");
+			return workspace.Connect(path, username, password, unique);
+		}
+
+		public void Disconnect() => workspace.Disconnect();
+		public SupplierData GetSupplier() => new(workspace.CreateObject("PurchaseRecord"));
+		public CustomerData GetCustomer() => new(workspace.CreateObject("SalesRecord"));
+		public InvoiceItemLineCollection GetInvoiceItemCollection() => items = new();
+		public InvoiceHeader GetInvoiceHeader() => header = new();
+		public bool PostSalesInvoice() => PostSalesInvoice(sdoLedgerTypes.sdoLedgerInvoice);
+
+		public bool PostPurchaseInvoice(string accountRef, DateTime dueDate, string details,
+										string invNo, double netAmt, double taxAmt,
+										string nomCode, int taxCode, int deptCode)
+		{
+			var post = (TransactionPost)workspace.CreateObject("TransactionPost");
+			Write(post.Header, new { ACCOUNT_REF = accountRef, DUE_DATE = dueDate, DETAILS = details, INV_REF = invNo, TYPE = TransType.sdoPI });
+			Write(post.Items.Add(), new { NET_AMOUNT = netAmt, TAX_AMOUNT = taxAmt, NOMINAL_CODE = nomCode, TAX_CODE = taxCode, DEPT_NUMBER = deptCode, DETAILS = details });
+			return post.Update();
+		}
+
+		public bool PostSalesInvoice(sdoLedgerTypes LedgerType)
+		{
+			var post = (InvoicePost)workspace.CreateObject("InvoicePost");
+			post.Type = (LedgerType)LedgerType;
+			Write(post.Header, header);
+			foreach (var line in items.lines)
+				Write(post.Items.Add(), line);
+			return post.Update();
+		}
+
+		static void Write(Fields fields, object values)
+		{
+			foreach (var property in values.GetType().GetProperties())
+				fields.Item(property.Name).Value = property.GetValue(values);
+		}
+	}
+
+	[ComVisible(true)]
+	public enum sdoLedgerTypes : int
+	{
+		sdoLedgerInvoice = 0,
+		sdoLedgerCredit = 1
 	}
 
 	[ComVisible(true)]
